@@ -1,0 +1,9 @@
+namespace GisCore
+{
+    public interface IGisMainForm
+    {
+        IMEFManager MefManager { get; }
+
+        void Init(IMEFManager mefManager);
+    }
+}

@@ -1,0 +1,7 @@
+namespace GisCore
+{
+    public interface IOptionsWindow
+    {
+        bool IsOkCancelEnabled { get; set; }
+    }
+}

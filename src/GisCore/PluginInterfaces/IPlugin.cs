@@ -1,0 +1,7 @@
+namespace GisCore.PluginInterfaces
+{
+    public interface IPlugin
+    {
+        void Initialized();
+    }
+}

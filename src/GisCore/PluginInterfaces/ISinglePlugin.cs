@@ -1,0 +1,6 @@
+namespace GisCore.PluginInterfaces
+{
+    public interface ISinglePlugin : IPlugin
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GisCore.PluginProperties
+{
+    public interface IPluginPropertiesManager
+    {
+        IPluginProperties[] PluginProperties { get; }
+
+        void Save();
+    }
+}

@@ -1,0 +1,7 @@
+namespace GisCore.PluginProperties
+{
+    public class PluginInfo
+    {
+        public string Title { get; set; }
+    }
+}
