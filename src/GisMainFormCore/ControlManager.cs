@@ -54,7 +54,7 @@ namespace GisMainFormCore
             //Plugins are not like a MenuControls, they need to be initialize
             foreach (ISinglePlugin plugin in _plugins)
             {
-                ((IPlugin)plugin).Initialized();
+                plugin.Initialized();
             }
         }
 
