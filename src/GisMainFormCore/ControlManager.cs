@@ -230,8 +230,7 @@ namespace GisMainFormCore
                                                          .ThenBy(c=>c.Control.Name)
                                                          .ToArray();
 
-                    var noattachedList=AttacheMenuControl(sortedMenuControls);
-                    var noAttachedList = (noattachedList as IList<MenuControl>) ?? noattachedList.ToList();
+                    var noAttachedList = AttacheMenuControl(sortedMenuControls).ToList();
                     if (noAttachedList.Any())
                     {
                         string controlNames = string.Join(",", noAttachedList.Select(c => c.GetType().Name).ToArray());
