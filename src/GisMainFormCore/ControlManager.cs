@@ -205,7 +205,7 @@ namespace GisMainFormCore
                         {
                             if (recursive)
                             {
-                                ret = GetControlByName(name, item as Control, true);
+                                ret = GetControlByName(name, child, true);
                             }
                         }
                         if (ret != null) break;
