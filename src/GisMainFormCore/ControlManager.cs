@@ -43,7 +43,7 @@ namespace GisMainFormCore
         #endregion
 
 
-        #region IManagerControls
+        #region IControlManager
 
         public void Init()
         {
